@@ -904,6 +904,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
         {
             String AppDataPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
             AppDataPath += "\\Torlalor\\Inline6";
+            System.IO.Directory.CreateDirectory(AppDataPath);
             String DirWithFileName = null;
 
             //File to Log the Data
