@@ -99,7 +99,7 @@ namespace INLINE6DataLinkTraceViewer.Tests
 
     /// <summary>
     /// The main window, made as Main makes it, on a bus log of its own (the stand-in adapter is
-    /// plugged in while INLINE6_BUS_LOG names it), with the log folder emptied of log files.
+    /// plugged in while INLINE6_BUS_LOG names it), with no log files in the log folder.
     /// </summary>
     sealed class Viewer : IDisposable
     {
@@ -114,10 +114,13 @@ namespace INLINE6DataLinkTraceViewer.Tests
         {
             File.WriteAllLines(BusLog, frames);
             Environment.SetEnvironmentVariable("INLINE6_BUS_LOG", BusLog);
-            Directory.CreateDirectory(LogFolder);
-            foreach (String file in Directory.GetFiles(LogFolder, "CAN_DATA_LINK_TRACE*"))
+            if (Directory.Exists(LogFolder))
             {
-                File.Delete(file);
+                Array.ForEach(Directory.GetFiles(LogFolder, "CAN_DATA_LINK_TRACE*"), File.Delete);
+                if (Directory.GetFileSystemEntries(LogFolder).Length == 0)
+                {
+                    Directory.Delete(LogFolder); // so that Start has to make it
+                }
             }
             INLINE_6_Data_Link_Trace_Viewer.Properties.Settings.Default.LogFileNameAutoIncrement = false;
             INLINE_6_Data_Link_Trace_Viewer.Properties.Settings.Default.LogFileSize = 10;
@@ -189,6 +192,8 @@ namespace INLINE6DataLinkTraceViewer.Tests
 
         public void Dispose()
         {
+            // Dialogs that a failed test left open are closed, so that their loops end.
+            Ui.Run(() => Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList().ForEach(f => f.Close()));
             if (Ui.Run(() => Field<Button>("buttonStop").Enabled))
             {
                 Stop();
