@@ -182,9 +182,9 @@ namespace INLINE6DataLinkTraceViewer.Tests
             File.AppendAllLines(BusLog, frames);
         }
 
-        public static String[] LogLines(String file = LOG_FILE)
+        public static String[] LogLines()
         {
-            using (StreamReader reader = new StreamReader(new FileStream(Path.Combine(LogFolder, file), FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+            using (StreamReader reader = new StreamReader(new FileStream(Path.Combine(LogFolder, LOG_FILE), FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
             {
                 return reader.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             }
