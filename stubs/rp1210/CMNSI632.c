@@ -8,17 +8,27 @@
  * of 3 hex digits is a standard frame and one of 8 an extended frame. Each client reads its
  * channel's frames from the start of that file, one a read, and a blocking read at the end of
  * the file waits for more lines to be appended.
+ *
+ * Like the real adapter, it is shared by every program on this machine: each connected client
+ * has an empty file "PID-ID-CHANNEL" in CLIENTS_FOLDER, so that the number of clients on a
+ * channel counts those of the other programs too. The file goes at the client's disconnect, or
+ * at the next count once its program has ended.
  */
+#include <dirent.h>
+#include <errno.h>
 #include <pthread.h>
+#include <signal.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
+#include <sys/stat.h>
 #include <unistd.h>
 
 #define DEVICE_ID 1 /* DeviceID of INLINE6,USB in CMNSI632.ini */
 #define MAX_CLIENTS 16
 #define POLL_MICROSECONDS 20000
+#define CLIENTS_FOLDER "/tmp/inline6-stand-in-adapter"
 
 #define ERR_INVALID_CLIENT_ID 129
 #define ERR_CLIENT_AREA_FULL 131
@@ -49,6 +59,42 @@ static int connected_client(short id)
     return id >= 0 && id < MAX_CLIENTS && clients[id].connected;
 }
 
+static void client_file(char *path, size_t size, int pid, int id, int channel)
+{
+    snprintf(path, size, CLIENTS_FOLDER "/%d-%d-%d", pid, id, channel);
+}
+
+/* This program's clients on the channel, and those of the other programs that are still running. */
+static int count_clients(int channel)
+{
+    DIR *folder = opendir(CLIENTS_FOLDER);
+    struct dirent *entry;
+    char path[256];
+    int count = 0, pid, id, file_channel;
+
+    for (id = 0; id < MAX_CLIENTS; id++)
+        if (clients[id].connected && clients[id].channel == channel)
+            count++;
+    while (folder && (entry = readdir(folder))) {
+        if (sscanf(entry->d_name, "%d-%d-%d", &pid, &id, &file_channel) != 3)
+            continue;
+        if (pid == getpid()) {
+            /* This program's own clients are counted above. */
+            if (connected_client(id) && clients[id].channel == file_channel)
+                continue;
+        } else if (kill(pid, 0) == 0 || errno == EPERM) {
+            count += file_channel == channel;
+            continue;
+        }
+        /* Left by a program that has ended, or by an earlier one with this program's PID. */
+        client_file(path, sizeof path, pid, id, file_channel);
+        unlink(path);
+    }
+    if (folder)
+        closedir(folder);
+    return count;
+}
+
 /* "CAN:Baud=Auto,Channel=2": the protocol is CAN or J1939, the channel 1 or 2. */
 short RP1210_ClientConnect(void *hwnd, short device, const char *protocol, int send_buffer,
                            int receive_buffer, short app_packetizing)
@@ -58,7 +104,8 @@ short RP1210_ClientConnect(void *hwnd, short device, const char *protocol, int s
     const char *bus_log = getenv("INLINE6_BUS_LOG");
     int channel_number = channel ? atoi(channel + strlen("Channel=")) : 1;
     short id;
-    FILE *bus;
+    FILE *bus, *file;
+    char path[256];
 
     if (device != DEVICE_ID)
         return -ERR_INVALID_DEVICE;
@@ -82,18 +129,26 @@ short RP1210_ClientConnect(void *hwnd, short device, const char *protocol, int s
     clients[id].auto_baud = strstr(protocol, "Baud=Auto") != NULL;
     clients[id].carried = 0;
     clients[id].bus = bus;
+    mkdir(CLIENTS_FOLDER, 0777);
+    client_file(path, sizeof path, getpid(), id, channel_number);
+    if ((file = fopen(path, "w")))
+        fclose(file);
     pthread_mutex_unlock(&lock);
     return id;
 }
 
 short RP1210_ClientDisconnect(short id)
 {
+    char path[256];
+
     pthread_mutex_lock(&lock);
     if (!connected_client(id)) {
         pthread_mutex_unlock(&lock);
         return ERR_INVALID_CLIENT_ID;
     }
     fclose(clients[id].bus);
+    client_file(path, sizeof path, getpid(), id, clients[id].channel);
+    unlink(path);
     clients[id].connected = 0;
     clients[id].generation++;
     pthread_mutex_unlock(&lock);
@@ -103,17 +158,13 @@ short RP1210_ClientDisconnect(short id)
 short RP1210_SendCommand(short command, short id, char *buffer, short size)
 {
     short result = 0;
-    int i;
 
     pthread_mutex_lock(&lock);
     if (!connected_client(id))
         result = ERR_INVALID_CLIENT_ID;
-    else if (command == CMD_GET_NUMBER_OF_CLIENTS) {
-        buffer[0] = 0;
-        for (i = 0; i < MAX_CLIENTS; i++)
-            if (clients[i].connected && clients[i].channel == clients[id].channel)
-                buffer[0]++;
-    } else if (command != CMD_SET_ALL_FILTERS_STATES_TO_PASS)
+    else if (command == CMD_GET_NUMBER_OF_CLIENTS)
+        buffer[0] = count_clients(clients[id].channel);
+    else if (command != CMD_SET_ALL_FILTERS_STATES_TO_PASS)
         result = ERR_INVALID_COMMAND;
     pthread_mutex_unlock(&lock);
     return result;
