@@ -189,7 +189,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
             {
                 // The counter holds messages read since the last tick, so with the 1000 ms
                 // interval the label shows messages per second.
-                labelDataRxRate.Text = m_nMessageCount.ToString();
+                labelDataRxRate.Text = Interlocked.Exchange(ref m_nMessageCount, 0).ToString();
                 // Autoscroll to end of the list
                 if (dgvDataLinkTrace.Rows.Count > 0 && !m_bPause)
                 {
@@ -205,7 +205,6 @@ namespace INLINE_6_Data_Link_Trace_Viewer
 
                     }
                 }
-                m_nMessageCount = 0;
             }
         }
 
@@ -314,7 +313,9 @@ namespace INLINE_6_Data_Link_Trace_Viewer
             m_bPause = false;  // this application.
          
             // The capture client is released before the log is closed and the counters are reset.
+            // Releasing it ends a blocked read, and the reader has ended before the log closes.
             m_cI6Device.ClientDisconnect(m_nClientID);
+            RxDataThread.Join();
             
             if (INLINE_6_Data_Link_Trace_Viewer.Properties.Settings.Default.LogFileNameAutoIncrement)
             {
@@ -608,7 +609,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
                 else if (nRetVal > 0)
                 {
                     ProcessRxData(ref m_Rx_BUFF, CAN_PROT, nRetVal);
-                    m_nMessageCount++;
+                    Interlocked.Increment(ref m_nMessageCount);
                 }
             } // while (!m_bStop)...        
         }
@@ -798,16 +799,15 @@ namespace INLINE_6_Data_Link_Trace_Viewer
                             // Copies rows 19901 to 20000, which are the last 100 rows once the
                             // count first exceeds MAX_ROW_COUNT (20001 rows, indices 0 to 20000).
                             // The 19900 and the 100 here, and the size of m_RestoreDataPkt, must
-                            // change together with MAX_ROW_COUNT. A null cell makes ToString
-                            // throw, and the empty catch then skips the remaining fields of that
-                            // row.
+                            // change together with MAX_ROW_COUNT. A standard frame's empty
+                            // PGN, SA and DA cells are copied as null.
                             m_RestoreDataPkt[nIndex].Time =  dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_TIME].Value.ToString();
                             m_RestoreDataPkt[nIndex].ID = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_ID].Value.ToString();
                             m_RestoreDataPkt[nIndex].DLC = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_DLC].Value.ToString();
                             m_RestoreDataPkt[nIndex].Data = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_DATA].Value.ToString();
-                            m_RestoreDataPkt[nIndex].PGN = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_PGN].Value.ToString();
-                            m_RestoreDataPkt[nIndex].SA = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_SA].Value.ToString();
-                            m_RestoreDataPkt[nIndex].DA = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_DA].Value.ToString();
+                            m_RestoreDataPkt[nIndex].PGN = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_PGN].Value?.ToString();
+                            m_RestoreDataPkt[nIndex].SA = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_SA].Value?.ToString();
+                            m_RestoreDataPkt[nIndex].DA = dgvDataLinkTrace.Rows[19900 + 1 + nIndex].Cells[COLUMN_INDEX_DA].Value?.ToString();
                         }
                         catch
                         {

@@ -48,6 +48,24 @@ namespace INLINE6DataLinkTraceViewer.Tests
         }
 
         [Fact]
+        public void StopWhileFramesKeepArrivingEndsTheReaderBeforeTheLogCloses()
+        {
+            using (Viewer viewer = new Viewer(Enumerable.Repeat(EXTENDED_FRAME, 200000).ToArray()))
+            {
+                // Stop lands inside a frame's processing only now and then, so it is pressed often.
+                for (Int32 i = 0; i < 100; i++)
+                {
+                    File.Delete(Path.Combine(Viewer.LogFolder, Viewer.LOG_FILE));
+                    viewer.Start();
+                    viewer.WaitForRows(1);
+                    viewer.Stop();
+                    Assert.False(viewer.Field<Thread>("RxDataThread").IsAlive);
+                    Assert.Equal((Viewer.LogLines().Length - 3).ToString(), Ui.Run(() => viewer.Field<Label>("labelTotalNumberOfMessage").Text));
+                }
+            }
+        }
+
+        [Fact]
         public void StartWithoutTheAdapterAsksToPlugItInAndStartsNothing()
         {
             using (Viewer viewer = new Viewer())
