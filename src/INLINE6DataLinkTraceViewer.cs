@@ -386,7 +386,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
                         return;
                     }
 
-                    if (!UPdateCANChannelToConnect())
+                    if (!UpdateCANChannelToConnect())
                     {
                         MessageBoxHelper.PrepToCenterMessageBoxOnForm(this);
                         MessageBox.Show("Both the CAN Channels are in use");
@@ -452,7 +452,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
             return false;
         }
         
-        private Boolean UPdateCANChannelToConnect()
+        private Boolean UpdateCANChannelToConnect()
         {   
             Boolean bInUse1 = false;
             Boolean bInUse2 = false;
@@ -507,9 +507,9 @@ namespace INLINE_6_Data_Link_Trace_Viewer
             Boolean bServerRunning = false;
             Process[] processlist = Process.GetProcesses();
 
-            foreach (Process prr in processlist)
+            foreach (Process process in processlist)
             {
-                String strprocessName = prr.ProcessName;
+                String strprocessName = process.ProcessName;
                 strprocessName = strprocessName.ToLower();
                 // ProcessName has no extension and is lowercased first, so the match ignores case.
                 if (0 == strprocessName.CompareTo("i6_server"))
@@ -590,7 +590,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
             while (!m_bStop)
             {
                 // Read a long message
-                nRetVal = m_cI6Device.ReadMssage(m_nClientID, ref m_Rx_BUFF, BLOCK_ON_READ);
+                nRetVal = m_cI6Device.ReadMessage(m_nClientID, ref m_Rx_BUFF, BLOCK_ON_READ);
                 
                 // The driver reports errors as negative codes. A missing baud rate is retried
                 // every second without leaving the loop, in case another client sets the channel's
@@ -815,7 +815,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
                         
                     }
                    
-                    dgvDataLinkTrace.Rows.Clear(); // remove all rowz
+                    dgvDataLinkTrace.Rows.Clear(); // remove all rows
                     
                     for (nIndex = 0; nIndex < 100; nIndex++)
                     {
@@ -896,8 +896,8 @@ namespace INLINE_6_Data_Link_Trace_Viewer
 
         private void configureToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LogSettings dlgLogSetttings = new LogSettings();
-            dlgLogSetttings.ShowDialog();
+            LogSettings dlgLogSettings = new LogSettings();
+            dlgLogSettings.ShowDialog();
         }
 
         private Boolean CreateLogFile(Boolean bNewFile)

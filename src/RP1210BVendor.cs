@@ -93,7 +93,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
         /// Returns the number of bytes read, 0 when a non-blocking read finds nothing, or a
         /// negative error code.
         /// </summary>
-        public Int16 ReadMssage(Int16 nClientID, ref Byte[] buffer, Int32 nBlock)
+        public Int16 ReadMessage(Int16 nClientID, ref Byte[] buffer, Int32 nBlock)
         {
             return RP1210_ReadMessage(nClientID, buffer, (Int16)buffer.Length, (Int16)nBlock);
         }
