@@ -454,16 +454,16 @@ namespace INLINE_6_Data_Link_Trace_Viewer
         
         private Boolean UpdateCANChannelToConnect()
         {   
-            Boolean bInUse1 = false;
-            Boolean bInUse2 = false;
+            Boolean bCAN1Usable = false;
+            Boolean bCAN2Usable = false;
             Boolean bSuccess = true;
             
             // Without the server process, both channels are offered as usable and no probing is
             // done.
             if (!IsI6ServerRunning())
             {
-                bInUse1 = true;
-                bInUse2 = true;
+                bCAN1Usable = true;
+                bCAN2Usable = true;
             }
             else
             {
@@ -471,18 +471,17 @@ namespace INLINE_6_Data_Link_Trace_Viewer
                 // until it finishes.
                 this.buttonStart.BackgroundImage = global::INLINE_6_Data_Link_Trace_Viewer.Properties.Resources.start_yellow_icon;
                 this.buttonStart.Refresh();
-                bInUse1 = ValidateCANChannel(CAN_CHANNEL_1);
-                bInUse2 = ValidateCANChannel(CAN_CHANNEL_2);
+                bCAN1Usable = ValidateCANChannel(CAN_CHANNEL_1);
+                bCAN2Usable = ValidateCANChannel(CAN_CHANNEL_2);
                 this.buttonStart.BackgroundImage = global::INLINE_6_Data_Link_Trace_Viewer.Properties.Resources.start_icon;
                 this.buttonStart.Refresh();
             }
 
-            // Both flags mean "usable", so the dialog opens if at least one channel is usable.
-            if (bInUse1 || bInUse2) // if any one of the CAN Channel is free
+            if (bCAN1Usable || bCAN2Usable) // if any one of the CAN Channel is free
             {
                 // Let the User choose the the CAN Channel to Connect
                 ChannelSelection FrmCANChannelSelection;
-                FrmCANChannelSelection = new ChannelSelection(bInUse1, bInUse2);
+                FrmCANChannelSelection = new ChannelSelection(bCAN1Usable, bCAN2Usable);
                 FrmCANChannelSelection.ShowDialog();
                 m_nCANChannel = FrmCANChannelSelection.GetCANChannel();
                 
@@ -526,7 +525,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
         {
             Int16 nClientID = 0;
             Int16 nRetVal = 0;
-            Boolean bCANChannelInUse = false;
+            Boolean bCANChannelUsable = false;
             Byte[] bCANClientCount = new Byte[1]; 
             nClientID = m_cI6Device.ClientConnect(DEVICE_I6USB, J1939_PROT, AUTO_BAUD, CANChannel, 0);
 
@@ -544,23 +543,22 @@ namespace INLINE_6_Data_Link_Trace_Viewer
 
                 if (0 == nRetVal)
                 {
-                    // A count of 1 means the probe client is the only one on the channel. Despite
-                    // the name, true means the channel can be used.
+                    // A count of 1 means the probe client is the only one on the channel.
                     if (1 == bCANClientCount[0]) // If there is no more than one client then the CAN channel is not in use yet.
                     {
-                        bCANChannelInUse = true;
+                        bCANChannelUsable = true;
                     }
                 }
                 else
                 {
                     // CAN Channel is free to use
-                    bCANChannelInUse = true;
+                    bCANChannelUsable = true;
                 }
                 // The probe client is released so it does not count against the channel when the
                 // capture connects.
                 m_cI6Device.ClientDisconnect(nClientID);
             }
-            return bCANChannelInUse;
+            return bCANChannelUsable;
         }
        
         private void thReadDataFromAdapter()
