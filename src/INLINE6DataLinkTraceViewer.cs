@@ -145,7 +145,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
             InitializeComponent();
 
             m_cI6Device = new RP1210BVendor(VENDOR_INI_NAME);
-            m_nClientID = (Int16)0;
+            m_nClientID = 0;
             m_nCANChannel = CAN_CHANNEL_1; //Initailly Vendor DLL is connected to CAN Channel 1
             m_nMessageCount = 0;
             m_nTotalMSG = 0;
@@ -526,7 +526,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
             Int16 nClientID = 0;
             Int16 nRetVal = 0;
             Boolean bCANChannelUsable = false;
-            Byte[] bCANClientCount = new Byte[1]; 
+            Byte[] bCANClientCount = new Byte[GET_NUMBER_OF_CLIENT_BUFF_LEN]; 
             nClientID = m_cI6Device.ClientConnect(DEVICE_I6USB, J1939_PROT, AUTO_BAUD, CANChannel, 0);
 
             // Valid client IDs are 0 to 15. On failure the message box appears once for each
@@ -541,7 +541,7 @@ namespace INLINE_6_Data_Link_Trace_Viewer
             {
                 nRetVal = m_cI6Device.SendCommand(RP1210_GET_NUMBER_OF_CLIENT, nClientID, ref bCANClientCount);
 
-                if (0 == nRetVal)
+                if (ERR_NO_ERROR == nRetVal)
                 {
                     // A count of 1 means the probe client is the only one on the channel.
                     if (1 == bCANClientCount[0]) // If there is no more than one client then the CAN channel is not in use yet.
@@ -614,7 +614,6 @@ namespace INLINE_6_Data_Link_Trace_Viewer
 
         private void ProcessRxData(ref Byte[] BuffMsg, String Protocol, Int32 NumberOfBytesRead)
         {
-            Byte CanMsgType = 0;
             Int32 nCanDatalen; //Integer variable to store the number of CAN DATA BYTES
             CANData RxData; // structure to store received data
             
@@ -675,9 +674,9 @@ namespace INLINE_6_Data_Link_Trace_Viewer
                         nCanDatalen = NumberOfBytesRead - (TIMESTAMP_LENGTH + MESSAGE_TYPE_LENGTH + EXT_CAN_ID_LENGTH);
 
                         //Store PGN Value
-                        if (BuffMsg[CAN_ID_START_POS + CAN_ID_2] < (Byte)240)
+                        if (BuffMsg[CAN_ID_START_POS + CAN_ID_2] < 240)
                         {
-                            m_PGN_DATA_BUFF[0] = (Byte)0;
+                            m_PGN_DATA_BUFF[0] = 0;
                         }
                         else
                         {
