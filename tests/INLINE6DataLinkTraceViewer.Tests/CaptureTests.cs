@@ -55,7 +55,7 @@ namespace INLINE6DataLinkTraceViewer.Tests
                 // Stop lands inside a frame's processing only now and then, so it is pressed often.
                 for (Int32 i = 0; i < 100; i++)
                 {
-                    File.Delete(Path.Combine(Viewer.LogFolder, Viewer.LOG_FILE));
+                    File.Delete(Viewer.LogFile);
                     viewer.Start();
                     viewer.WaitForRows(1);
                     viewer.Stop();
@@ -79,7 +79,7 @@ namespace INLINE6DataLinkTraceViewer.Tests
                 Ui.WaitUntil(() => !message.Visible, "the message to close");
                 Assert.True(Ui.Run(() => viewer.Field<Button>("buttonStart").Enabled && !viewer.Field<Button>("buttonStop").Enabled));
                 Assert.Equal(ThreadState.Unstarted, viewer.Field<Thread>("RxDataThread").ThreadState);
-                Assert.False(File.Exists(Path.Combine(Viewer.LogFolder, Viewer.LOG_FILE)));
+                Assert.False(File.Exists(Viewer.LogFile));
             }
         }
 
@@ -181,7 +181,7 @@ namespace INLINE6DataLinkTraceViewer.Tests
                 String[] log = Viewer.LogLines();
                 Assert.Equal("0000.0000 Start of measurement", log[2]);
                 Assert.InRange(log.Length - 3, 1, 24000);
-                Assert.True(new FileInfo(Path.Combine(Viewer.LogFolder, Viewer.LOG_FILE)).Length <= 1024 * 1024);
+                Assert.True(new FileInfo(Viewer.LogFile).Length <= 1024 * 1024);
             }
         }
 

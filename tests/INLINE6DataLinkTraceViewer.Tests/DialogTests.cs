@@ -32,7 +32,7 @@ namespace INLINE6DataLinkTraceViewer.Tests
                     Ui.WaitUntil(() => !channels.Visible, "the dialog to close");
                     Assert.True(Ui.Run(() => viewer.Field<Button>("buttonStart").Enabled && !viewer.Field<Button>("buttonStop").Enabled));
                     Assert.Equal(System.Threading.ThreadState.Unstarted, viewer.Field<System.Threading.Thread>("RxDataThread").ThreadState);
-                    Assert.False(File.Exists(Path.Combine(Viewer.LogFolder, Viewer.LOG_FILE)));
+                    Assert.False(File.Exists(Viewer.LogFile));
                 }
                 finally
                 {

@@ -12,7 +12,7 @@ namespace INLINE6DataLinkTraceViewer.Tests
         {
             using (Viewer viewer = new Viewer())
             {
-                String[] logs = { Path.Combine(Viewer.LogFolder, Viewer.LOG_FILE), Path.Combine(Viewer.LogFolder, "CAN_DATA_LINK_TRACE_0007.asc") };
+                String[] logs = { Viewer.LogFile, Path.Combine(Viewer.LogFolder, "CAN_DATA_LINK_TRACE_0007.asc") };
                 String other = Path.Combine(Viewer.LogFolder, "notes.txt");
                 Directory.CreateDirectory(Viewer.LogFolder);
                 Array.ForEach(logs, log => File.WriteAllText(log, "log"));

@@ -105,7 +105,7 @@ namespace INLINE6DataLinkTraceViewer.Tests
     {
         public static readonly String LogFolder =
             Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Torlalor/Inline6";
-        public const String LOG_FILE = "CAN_DATA_LINK_TRACE.asc";
+        public static readonly String LogFile = Path.Combine(LogFolder, "CAN_DATA_LINK_TRACE.asc");
 
         public readonly String BusLog = Path.GetTempFileName();
         public readonly INLINE_6_Data_Link_Trace_Viewer.INLINE6DataLinkTraceViewer Form;
@@ -184,7 +184,7 @@ namespace INLINE6DataLinkTraceViewer.Tests
 
         public static String[] LogLines()
         {
-            using (StreamReader reader = new StreamReader(new FileStream(Path.Combine(LogFolder, LOG_FILE), FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+            using (StreamReader reader = new StreamReader(new FileStream(LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
             {
                 return reader.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             }
